@@ -306,9 +306,7 @@ namespace ir.ui.web.Pages
         private static RenderFragment Job(int from, string till, string title, string at, string location, RenderFragment childContent) => builder =>
         {
             builder.OpenComponent<Stint>(0);
-            // The boxing cast picks the object overload of AddAttribute. An int has no dedicated
-            // overload here.
-            builder.AddAttribute(1, "From", (object)from);
+            builder.AddAttribute(1, "From", from);
             builder.AddAttribute(2, "Till", till);
             builder.AddAttribute(3, "Title", title);
             builder.AddAttribute(4, "At", at);
